@@ -104,8 +104,9 @@ namespace SQ5R.View
                 if (state)
                 {
                     // Padding gives a fixed width of nine characters. For example, "145.5" (5
-                    // chars) gains four zeros and becomes "145.50000", and "145." becomes
-                    // "145.00000".
+                    // chars) gains four zeros and becomes "145.50000", "145." becomes
+                    // "145.00000", and "145" gains the point too. A value of nine characters or
+                    // more stays as it is.
                     int leng = tB_A_CurFreq.Text.Length;
                     string str1 = tB_A_CurFreq.Text;
                     if (leng < 9 && leng >= 4)
@@ -115,7 +116,7 @@ namespace SQ5R.View
                             str1 += "0";
                         }
                     }
-                    else
+                    else if (leng < 4)
                     {
                         str1 += ".";
                         for (int i = 0; i < (9 - (leng + 1)); i++)
@@ -240,7 +241,7 @@ namespace SQ5R.View
                             str1 += "0";
                         }
                     }
-                    else
+                    else if (leng < 4)
                     {
                         str1 += ".";
                         for (int i = 0; i < (9 - (leng + 1)); i++)
@@ -262,10 +263,10 @@ namespace SQ5R.View
 
         private void FormFunConfig_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Besides digits and the point, only 'D', 'I' and 'N' are let through; every other
-            // key, including Backspace, is swallowed. This needs KeyPreview on the form to catch
-            // keys meant for child controls.
-            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '.' && e.KeyChar != 'D' && e.KeyChar != 'I' && e.KeyChar != 'N')
+            // Besides digits, the point and Backspace, only 'D', 'I' and 'N' are let through;
+            // every other key is swallowed. This needs KeyPreview on the form to catch keys meant
+            // for child controls.
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '.' && e.KeyChar != '\b' && e.KeyChar != 'D' && e.KeyChar != 'I' && e.KeyChar != 'N')
             {
                 e.Handled = true;
             }
