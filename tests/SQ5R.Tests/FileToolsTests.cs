@@ -51,12 +51,13 @@ namespace SQ5R.Tests
             new FileTools().Read(path, loaded);
 
             Assert.Equal(image.ChannelData, loaded.ChannelData);
+            object[] savedSections = Sections(image);
             object[] loadedSections = Sections(loaded);
             for (int i = 0; i < loadedSections.Length; i++)
             {
                 foreach (PropertyInfo p in loadedSections[i].GetType().GetProperties())
                 {
-                    Assert.Equal(p.Name + "=" + p.GetValue(Sections(image)[i]), p.Name + "=" + p.GetValue(loadedSections[i]));
+                    Assert.Equal(p.Name + "=" + p.GetValue(savedSections[i]), p.Name + "=" + p.GetValue(loadedSections[i]));
                 }
             }
         }
