@@ -227,198 +227,204 @@ namespace SQ5R
             int CHAdr = 0;
 
             XmlReader xReader = XmlReader.Create(path);
-            // Whitespace, declaration and container nodes also pass through here. They match no
-            // case and are skipped. Every group element is self-closing, so each one matches a
-            // case exactly once. If a group were written with a separate end tag, its case would
-            // run a second time with no attributes.
-            while (xReader.Read())
+            try
             {
-                switch (xReader.Name)
+                // Whitespace, declaration and container nodes also pass through here. They match no
+                // case and are skipped. Every group element is self-closing, so each one matches a
+                // case exactly once. If a group were written with a separate end tag, its case would
+                // run a second time with no attributes.
+                while (xReader.Read())
                 {
-                    case "信道数据":
-                        // The row takes as many columns as the element has attributes. A row with
-                        // fewer attributes leaves its later columns holding their previous values.
-                        for (int i = 0; i < xReader.AttributeCount; i++)
-                        {
-                            // An empty attribute becomes null. This mirrors Save, which writes
-                            // null cells as empty attributes.
-                            if (xReader.GetAttribute(i) == "")
-                                buf.ChannelData[CHAdr][i] = null;
-                            else
-                                buf.ChannelData[CHAdr][i] = xReader.GetAttribute(i);
-                        }
-                        CHAdr++;
-                        break;
-                    case "区域1":
-                        // For all numeric fields, int.Parse throws FormatException on non-numeric
-                        // text, and the read stops partway. Fields set before the failure keep
-                        // their new values. Only an upper cap is applied, so a value above the cap
-                        // is clamped to it. For example, a TOT of 55 loads as 40. A negative value
-                        // passes through unchanged.
-                        buf.funCfgData.CbB_TOT = int.Parse(xReader.GetAttribute(0));
-                        if (buf.funCfgData.CbB_TOT > 40) buf.funCfgData.CbB_TOT = 40;
-                        buf.funCfgData.CbB_SQL = int.Parse(xReader.GetAttribute(1));
-                        if (buf.funCfgData.CbB_SQL > 9) buf.funCfgData.CbB_SQL = 9;
-                        buf.funCfgData.CbB_VOX = int.Parse(xReader.GetAttribute(2));
-                        if (buf.funCfgData.CbB_VOX > 10) buf.funCfgData.CbB_VOX = 10;
-                        buf.funCfgData.CbB_Voice = int.Parse(xReader.GetAttribute(3));
-                        if (buf.funCfgData.CbB_Voice > 2) buf.funCfgData.CbB_Voice = 2;
-                        buf.funCfgData.CbB_AutoBackLight = int.Parse(xReader.GetAttribute(4));
-                        if (buf.funCfgData.CbB_AutoBackLight > 10) buf.funCfgData.CbB_AutoBackLight = 10;
-                        break;
-                    case "当前工作模式":
-                        // bool.Parse accepts "True" or "False" in any letter case and throws on
-                        // any other text.
-                        buf.funCfgData.RBtn_Freq = bool.Parse(xReader.GetAttribute(0));
-                        buf.funCfgData.RBtn_Channel = bool.Parse(xReader.GetAttribute(1));
-                        // The channel count is kept as text, with no parse and no cap.
-                        buf.funCfgData.TB_CountsOfCH = xReader.GetAttribute(2);
+                    switch (xReader.Name)
+                    {
+                        case "信道数据":
+                            // The row takes as many columns as the element has attributes. A row with
+                            // fewer attributes leaves its later columns holding their previous values.
+                            for (int i = 0; i < xReader.AttributeCount; i++)
+                            {
+                                // An empty attribute becomes null. This mirrors Save, which writes
+                                // null cells as empty attributes.
+                                if (xReader.GetAttribute(i) == "")
+                                    buf.ChannelData[CHAdr][i] = null;
+                                else
+                                    buf.ChannelData[CHAdr][i] = xReader.GetAttribute(i);
+                            }
+                            CHAdr++;
+                            break;
+                        case "区域1":
+                            // For all numeric fields, int.Parse throws FormatException on non-numeric
+                            // text, and the read stops partway. Fields set before the failure keep
+                            // their new values. Only an upper cap is applied, so a value above the cap
+                            // is clamped to it. For example, a TOT of 55 loads as 40. A negative value
+                            // passes through unchanged.
+                            buf.funCfgData.CbB_TOT = int.Parse(xReader.GetAttribute(0));
+                            if (buf.funCfgData.CbB_TOT > 40) buf.funCfgData.CbB_TOT = 40;
+                            buf.funCfgData.CbB_SQL = int.Parse(xReader.GetAttribute(1));
+                            if (buf.funCfgData.CbB_SQL > 9) buf.funCfgData.CbB_SQL = 9;
+                            buf.funCfgData.CbB_VOX = int.Parse(xReader.GetAttribute(2));
+                            if (buf.funCfgData.CbB_VOX > 10) buf.funCfgData.CbB_VOX = 10;
+                            buf.funCfgData.CbB_Voice = int.Parse(xReader.GetAttribute(3));
+                            if (buf.funCfgData.CbB_Voice > 2) buf.funCfgData.CbB_Voice = 2;
+                            buf.funCfgData.CbB_AutoBackLight = int.Parse(xReader.GetAttribute(4));
+                            if (buf.funCfgData.CbB_AutoBackLight > 10) buf.funCfgData.CbB_AutoBackLight = 10;
+                            break;
+                        case "当前工作模式":
+                            // bool.Parse accepts "True" or "False" in any letter case and throws on
+                            // any other text.
+                            buf.funCfgData.RBtn_Freq = bool.Parse(xReader.GetAttribute(0));
+                            buf.funCfgData.RBtn_Channel = bool.Parse(xReader.GetAttribute(1));
+                            // The channel count is kept as text, with no parse and no cap.
+                            buf.funCfgData.TB_CountsOfCH = xReader.GetAttribute(2);
 
-                        break;
-                    case "信道模式下":
-                        buf.funCfgData.CB_MenuSetting = bool.Parse(xReader.GetAttribute(0));
-                        buf.funCfgData.CB_Reset = bool.Parse(xReader.GetAttribute(1));
-                        buf.funCfgData.CbB_CH_A_DisplayMode = int.Parse(xReader.GetAttribute(2));
-                        if (buf.funCfgData.CbB_CH_A_DisplayMode > 2) buf.funCfgData.CbB_CH_A_DisplayMode = 2;
-                        buf.funCfgData.CbB_CH_B_DisplayMode = int.Parse(xReader.GetAttribute(3));
-                        if (buf.funCfgData.CbB_CH_B_DisplayMode > 2) buf.funCfgData.CbB_CH_B_DisplayMode = 2;
-                        break;
-                    case "区域4":
-                        buf.funCfgData.CbB_DTMF = int.Parse(xReader.GetAttribute(0));
-                        if (buf.funCfgData.CbB_DTMF > 3) buf.funCfgData.CbB_DTMF = 3;
-                        buf.funCfgData.CbB_SaveMode = int.Parse(xReader.GetAttribute(1));
-                        if (buf.funCfgData.CbB_SaveMode > 4) buf.funCfgData.CbB_SaveMode = 4;
-                        buf.funCfgData.CbB_Scan = int.Parse(xReader.GetAttribute(2));
-                        if (buf.funCfgData.CbB_Scan > 2) buf.funCfgData.CbB_Scan = 2;
-                        buf.funCfgData.CbB_PTTID = int.Parse(xReader.GetAttribute(3));
-                        if (buf.funCfgData.CbB_PTTID > 3) buf.funCfgData.CbB_PTTID = 3;
-                        buf.funCfgData.CbB_SendIDDelay = int.Parse(xReader.GetAttribute(4));
-                        if (buf.funCfgData.CbB_SendIDDelay > 30) buf.funCfgData.CbB_SendIDDelay = 30;
-                        break;
-                    case "区域5":
-                        buf.funCfgData.CB_LockKeyBoard = bool.Parse(xReader.GetAttribute(0));
-                        buf.funCfgData.CB_AutoLock = bool.Parse(xReader.GetAttribute(1));
-                        buf.funCfgData.CB_StopSendOnBusy = bool.Parse(xReader.GetAttribute(2));
-                        buf.funCfgData.CB_SoundOfBi = bool.Parse(xReader.GetAttribute(3));
-                        break;
-                    case "A段频率模式":
-                        // The current frequency, the frequency range and both QT tones are copied
-                        // as text, with no checks.
-                        buf.funCfgData.TB_A_CurFreq = xReader.GetAttribute(0);
-                        buf.funCfgData.CbB_A_Band = int.Parse(xReader.GetAttribute(1));
-                        if (buf.funCfgData.CbB_A_Band > 1) buf.funCfgData.CbB_A_Band = 1;
-                        buf.funCfgData.TB_A_RangeOfFreq = xReader.GetAttribute(2);
-                        buf.funCfgData.CbB_A_Power = int.Parse(xReader.GetAttribute(3));
-                        if (buf.funCfgData.CbB_A_Power > 1) buf.funCfgData.CbB_A_Power = 1;
-                        buf.funCfgData.CbB_A_RxQT = xReader.GetAttribute(4);
-                        buf.funCfgData.CbB_A_TxQT = xReader.GetAttribute(5);
-                        buf.funCfgData.CbB_A_CHBand = int.Parse(xReader.GetAttribute(6));
-                        if (buf.funCfgData.CbB_A_CHBand > 1) buf.funCfgData.CbB_A_CHBand = 1;
-                        buf.funCfgData.CbB_A_FreqStep = int.Parse(xReader.GetAttribute(7));
-                        if (buf.funCfgData.CbB_A_FreqStep > 7) buf.funCfgData.CbB_A_FreqStep = 7;
-                        buf.funCfgData.CbB_A_RemainDir = int.Parse(xReader.GetAttribute(8));
-                        if (buf.funCfgData.CbB_A_RemainDir > 2) buf.funCfgData.CbB_A_RemainDir = 2;
-                        // The repeater offset frequency is parsed but has no cap, unlike its
-                        // neighbouring fields.
-                        buf.funCfgData.CbB_A_RemainFreq = int.Parse(xReader.GetAttribute(9));
-                        buf.funCfgData.CbB_A_SignalingEnCoder = int.Parse(xReader.GetAttribute(10));
-                        if (buf.funCfgData.CbB_A_SignalingEnCoder > 14) buf.funCfgData.CbB_A_SignalingEnCoder = 14;
-                        break;
-                    case "B段频率模式":
-                        buf.funCfgData.TB_B_CurFreq = xReader.GetAttribute(0);
-                        buf.funCfgData.CbB_B_Band = int.Parse(xReader.GetAttribute(1));
-                        if (buf.funCfgData.CbB_B_Band > 1) buf.funCfgData.CbB_B_Band = 1;
-                        buf.funCfgData.TB_B_RangeOfFreq = xReader.GetAttribute(2);
-                        buf.funCfgData.CbB_B_Power = int.Parse(xReader.GetAttribute(3));
-                        if (buf.funCfgData.CbB_B_Power > 1) buf.funCfgData.CbB_B_Power = 1;
-                        buf.funCfgData.CbB_B_RxQT = xReader.GetAttribute(4);
-                        buf.funCfgData.CbB_B_TxQT = xReader.GetAttribute(5);
-                        buf.funCfgData.CbB_B_CHBand = int.Parse(xReader.GetAttribute(6));
-                        if (buf.funCfgData.CbB_B_CHBand > 1) buf.funCfgData.CbB_B_CHBand = 1;
-                        buf.funCfgData.CbB_B_FreqStep = int.Parse(xReader.GetAttribute(7));
-                        if (buf.funCfgData.CbB_B_FreqStep > 7) buf.funCfgData.CbB_B_FreqStep = 7;
-                        buf.funCfgData.CbB_B_RemainDir = int.Parse(xReader.GetAttribute(8));
-                        if (buf.funCfgData.CbB_B_RemainDir > 2) buf.funCfgData.CbB_B_RemainDir = 2;
-                        buf.funCfgData.CbB_B_RemainFreq = int.Parse(xReader.GetAttribute(9));
-                        buf.funCfgData.CbB_B_SignalingEnCoder = int.Parse(xReader.GetAttribute(10));
-                        if (buf.funCfgData.CbB_B_SignalingEnCoder > 14) buf.funCfgData.CbB_B_SignalingEnCoder = 14;
-                        break;
-                    case "区域8":
-                        buf.funCfgData.CbB_BackLightOfWait = int.Parse(xReader.GetAttribute(0));
-                        if (buf.funCfgData.CbB_BackLightOfWait > 3) buf.funCfgData.CbB_BackLightOfWait = 3;
-                        buf.funCfgData.CbB_BackLightOfRx = int.Parse(xReader.GetAttribute(1));
-                        if (buf.funCfgData.CbB_BackLightOfRx > 3) buf.funCfgData.CbB_BackLightOfRx = 3;
-                        buf.funCfgData.CbB_BackLightOfTx = int.Parse(xReader.GetAttribute(2));
-                        if (buf.funCfgData.CbB_BackLightOfTx > 3) buf.funCfgData.CbB_BackLightOfTx = 3;
-                        buf.funCfgData.CbB_TailNoiseClear = int.Parse(xReader.GetAttribute(3));
-                        if (buf.funCfgData.CbB_TailNoiseClear > 1) buf.funCfgData.CbB_TailNoiseClear = 1;
-                        buf.funCfgData.CbB_PassRepetNoiseClear = int.Parse(xReader.GetAttribute(4));
-                        if (buf.funCfgData.CbB_PassRepetNoiseClear > 10) buf.funCfgData.CbB_PassRepetNoiseClear = 10;
-                        buf.funCfgData.CbB_PassRepetNoiseDetect = int.Parse(xReader.GetAttribute(5));
-                        if (buf.funCfgData.CbB_PassRepetNoiseDetect > 10) buf.funCfgData.CbB_PassRepetNoiseDetect = 10;
-                        buf.funCfgData.CbB_DisplayTypeOfPowerUp = int.Parse(xReader.GetAttribute(6));
-                        if (buf.funCfgData.CbB_DisplayTypeOfPowerUp > 2) buf.funCfgData.CbB_DisplayTypeOfPowerUp = 2;
-                        // GetAttribute returns null when the index is past the last attribute. A
-                        // file without these two attributes therefore leaves both power-up strings
-                        // as null.
-                        buf.otherImfData.PowerUpChar1 = xReader.GetAttribute(7);
-                        buf.otherImfData.PowerUpChar2 = xReader.GetAttribute(8);
+                            break;
+                        case "信道模式下":
+                            buf.funCfgData.CB_MenuSetting = bool.Parse(xReader.GetAttribute(0));
+                            buf.funCfgData.CB_Reset = bool.Parse(xReader.GetAttribute(1));
+                            buf.funCfgData.CbB_CH_A_DisplayMode = int.Parse(xReader.GetAttribute(2));
+                            if (buf.funCfgData.CbB_CH_A_DisplayMode > 2) buf.funCfgData.CbB_CH_A_DisplayMode = 2;
+                            buf.funCfgData.CbB_CH_B_DisplayMode = int.Parse(xReader.GetAttribute(3));
+                            if (buf.funCfgData.CbB_CH_B_DisplayMode > 2) buf.funCfgData.CbB_CH_B_DisplayMode = 2;
+                            break;
+                        case "区域4":
+                            buf.funCfgData.CbB_DTMF = int.Parse(xReader.GetAttribute(0));
+                            if (buf.funCfgData.CbB_DTMF > 3) buf.funCfgData.CbB_DTMF = 3;
+                            buf.funCfgData.CbB_SaveMode = int.Parse(xReader.GetAttribute(1));
+                            if (buf.funCfgData.CbB_SaveMode > 4) buf.funCfgData.CbB_SaveMode = 4;
+                            buf.funCfgData.CbB_Scan = int.Parse(xReader.GetAttribute(2));
+                            if (buf.funCfgData.CbB_Scan > 2) buf.funCfgData.CbB_Scan = 2;
+                            buf.funCfgData.CbB_PTTID = int.Parse(xReader.GetAttribute(3));
+                            if (buf.funCfgData.CbB_PTTID > 3) buf.funCfgData.CbB_PTTID = 3;
+                            buf.funCfgData.CbB_SendIDDelay = int.Parse(xReader.GetAttribute(4));
+                            if (buf.funCfgData.CbB_SendIDDelay > 30) buf.funCfgData.CbB_SendIDDelay = 30;
+                            break;
+                        case "区域5":
+                            buf.funCfgData.CB_LockKeyBoard = bool.Parse(xReader.GetAttribute(0));
+                            buf.funCfgData.CB_AutoLock = bool.Parse(xReader.GetAttribute(1));
+                            buf.funCfgData.CB_StopSendOnBusy = bool.Parse(xReader.GetAttribute(2));
+                            buf.funCfgData.CB_SoundOfBi = bool.Parse(xReader.GetAttribute(3));
+                            break;
+                        case "A段频率模式":
+                            // The current frequency, the frequency range and both QT tones are copied
+                            // as text, with no checks.
+                            buf.funCfgData.TB_A_CurFreq = xReader.GetAttribute(0);
+                            buf.funCfgData.CbB_A_Band = int.Parse(xReader.GetAttribute(1));
+                            if (buf.funCfgData.CbB_A_Band > 1) buf.funCfgData.CbB_A_Band = 1;
+                            buf.funCfgData.TB_A_RangeOfFreq = xReader.GetAttribute(2);
+                            buf.funCfgData.CbB_A_Power = int.Parse(xReader.GetAttribute(3));
+                            if (buf.funCfgData.CbB_A_Power > 1) buf.funCfgData.CbB_A_Power = 1;
+                            buf.funCfgData.CbB_A_RxQT = xReader.GetAttribute(4);
+                            buf.funCfgData.CbB_A_TxQT = xReader.GetAttribute(5);
+                            buf.funCfgData.CbB_A_CHBand = int.Parse(xReader.GetAttribute(6));
+                            if (buf.funCfgData.CbB_A_CHBand > 1) buf.funCfgData.CbB_A_CHBand = 1;
+                            buf.funCfgData.CbB_A_FreqStep = int.Parse(xReader.GetAttribute(7));
+                            if (buf.funCfgData.CbB_A_FreqStep > 7) buf.funCfgData.CbB_A_FreqStep = 7;
+                            buf.funCfgData.CbB_A_RemainDir = int.Parse(xReader.GetAttribute(8));
+                            if (buf.funCfgData.CbB_A_RemainDir > 2) buf.funCfgData.CbB_A_RemainDir = 2;
+                            // The repeater offset frequency is parsed but has no cap, unlike its
+                            // neighbouring fields.
+                            buf.funCfgData.CbB_A_RemainFreq = int.Parse(xReader.GetAttribute(9));
+                            buf.funCfgData.CbB_A_SignalingEnCoder = int.Parse(xReader.GetAttribute(10));
+                            if (buf.funCfgData.CbB_A_SignalingEnCoder > 14) buf.funCfgData.CbB_A_SignalingEnCoder = 14;
+                            break;
+                        case "B段频率模式":
+                            buf.funCfgData.TB_B_CurFreq = xReader.GetAttribute(0);
+                            buf.funCfgData.CbB_B_Band = int.Parse(xReader.GetAttribute(1));
+                            if (buf.funCfgData.CbB_B_Band > 1) buf.funCfgData.CbB_B_Band = 1;
+                            buf.funCfgData.TB_B_RangeOfFreq = xReader.GetAttribute(2);
+                            buf.funCfgData.CbB_B_Power = int.Parse(xReader.GetAttribute(3));
+                            if (buf.funCfgData.CbB_B_Power > 1) buf.funCfgData.CbB_B_Power = 1;
+                            buf.funCfgData.CbB_B_RxQT = xReader.GetAttribute(4);
+                            buf.funCfgData.CbB_B_TxQT = xReader.GetAttribute(5);
+                            buf.funCfgData.CbB_B_CHBand = int.Parse(xReader.GetAttribute(6));
+                            if (buf.funCfgData.CbB_B_CHBand > 1) buf.funCfgData.CbB_B_CHBand = 1;
+                            buf.funCfgData.CbB_B_FreqStep = int.Parse(xReader.GetAttribute(7));
+                            if (buf.funCfgData.CbB_B_FreqStep > 7) buf.funCfgData.CbB_B_FreqStep = 7;
+                            buf.funCfgData.CbB_B_RemainDir = int.Parse(xReader.GetAttribute(8));
+                            if (buf.funCfgData.CbB_B_RemainDir > 2) buf.funCfgData.CbB_B_RemainDir = 2;
+                            buf.funCfgData.CbB_B_RemainFreq = int.Parse(xReader.GetAttribute(9));
+                            buf.funCfgData.CbB_B_SignalingEnCoder = int.Parse(xReader.GetAttribute(10));
+                            if (buf.funCfgData.CbB_B_SignalingEnCoder > 14) buf.funCfgData.CbB_B_SignalingEnCoder = 14;
+                            break;
+                        case "区域8":
+                            buf.funCfgData.CbB_BackLightOfWait = int.Parse(xReader.GetAttribute(0));
+                            if (buf.funCfgData.CbB_BackLightOfWait > 3) buf.funCfgData.CbB_BackLightOfWait = 3;
+                            buf.funCfgData.CbB_BackLightOfRx = int.Parse(xReader.GetAttribute(1));
+                            if (buf.funCfgData.CbB_BackLightOfRx > 3) buf.funCfgData.CbB_BackLightOfRx = 3;
+                            buf.funCfgData.CbB_BackLightOfTx = int.Parse(xReader.GetAttribute(2));
+                            if (buf.funCfgData.CbB_BackLightOfTx > 3) buf.funCfgData.CbB_BackLightOfTx = 3;
+                            buf.funCfgData.CbB_TailNoiseClear = int.Parse(xReader.GetAttribute(3));
+                            if (buf.funCfgData.CbB_TailNoiseClear > 1) buf.funCfgData.CbB_TailNoiseClear = 1;
+                            buf.funCfgData.CbB_PassRepetNoiseClear = int.Parse(xReader.GetAttribute(4));
+                            if (buf.funCfgData.CbB_PassRepetNoiseClear > 10) buf.funCfgData.CbB_PassRepetNoiseClear = 10;
+                            buf.funCfgData.CbB_PassRepetNoiseDetect = int.Parse(xReader.GetAttribute(5));
+                            if (buf.funCfgData.CbB_PassRepetNoiseDetect > 10) buf.funCfgData.CbB_PassRepetNoiseDetect = 10;
+                            buf.funCfgData.CbB_DisplayTypeOfPowerUp = int.Parse(xReader.GetAttribute(6));
+                            if (buf.funCfgData.CbB_DisplayTypeOfPowerUp > 2) buf.funCfgData.CbB_DisplayTypeOfPowerUp = 2;
+                            // GetAttribute returns null when the index is past the last attribute. A
+                            // file without these two attributes therefore leaves both power-up strings
+                            // as null.
+                            buf.otherImfData.PowerUpChar1 = xReader.GetAttribute(7);
+                            buf.otherImfData.PowerUpChar2 = xReader.GetAttribute(8);
 
 
-                        break;
+                            break;
 
-                    case "区域9":
-                        buf.funCfgData.CB_FMRadioEnable = bool.Parse(xReader.GetAttribute(0));
-                        buf.funCfgData.CB_AlarmSound = bool.Parse(xReader.GetAttribute(1));
-                        buf.funCfgData.CbB_AlarmMode = int.Parse(xReader.GetAttribute(2));
-                        if (buf.funCfgData.CbB_AlarmMode > 2) buf.funCfgData.CbB_AlarmMode = 2;
-                        buf.funCfgData.CbB_SoundOfTxEnd = int.Parse(xReader.GetAttribute(3));
-                        if (buf.funCfgData.CbB_SoundOfTxEnd > 1) buf.funCfgData.CbB_SoundOfTxEnd = 1;
-                        buf.funCfgData.CbB_TxUnderTDRStart = int.Parse(xReader.GetAttribute(4));
-                        if (buf.funCfgData.CbB_TxUnderTDRStart > 2) buf.funCfgData.CbB_TxUnderTDRStart = 2;
-                        buf.funCfgData.CB_TDR = bool.Parse(xReader.GetAttribute(5));
-                        buf.funCfgData.CbB_PTTMode = int.Parse(xReader.GetAttribute(6));
-                        if (buf.funCfgData.CbB_PTTMode > 1) buf.funCfgData.CbB_PTTMode = 1;
-                        break;
-                    case "编码码组":
-                        // The fifteen code groups are copied as text in the order 1 to 9 and then
-                        // A to F, matching the write order in SaveDTMFData.
-                        buf.dtmfData.GroupOfDTMF_1 = xReader.GetAttribute(0);
-                        buf.dtmfData.GroupOfDTMF_2 = xReader.GetAttribute(1);
-                        buf.dtmfData.GroupOfDTMF_3 = xReader.GetAttribute(2);
-                        buf.dtmfData.GroupOfDTMF_4 = xReader.GetAttribute(3);
-                        buf.dtmfData.GroupOfDTMF_5 = xReader.GetAttribute(4);
-                        buf.dtmfData.GroupOfDTMF_6 = xReader.GetAttribute(5);
-                        buf.dtmfData.GroupOfDTMF_7 = xReader.GetAttribute(6);
-                        buf.dtmfData.GroupOfDTMF_8 = xReader.GetAttribute(7);
-                        buf.dtmfData.GroupOfDTMF_9 = xReader.GetAttribute(8);
-                        buf.dtmfData.GroupOfDTMF_A = xReader.GetAttribute(9);
-                        buf.dtmfData.GroupOfDTMF_B = xReader.GetAttribute(10);
-                        buf.dtmfData.GroupOfDTMF_C = xReader.GetAttribute(11);
-                        buf.dtmfData.GroupOfDTMF_D = xReader.GetAttribute(12);
-                        buf.dtmfData.GroupOfDTMF_E = xReader.GetAttribute(13);
-                        buf.dtmfData.GroupOfDTMF_F = xReader.GetAttribute(14);
-                        break;
-                    case "本机ID码":
-                        buf.dtmfData.TheIDOfLocalHost = xReader.GetAttribute(0);
-                        buf.dtmfData.SendOnPTTPressed = bool.Parse(xReader.GetAttribute(1));
-                        buf.dtmfData.SendOnPTTReleased = bool.Parse(xReader.GetAttribute(2));
-                        break;
-                    case "其他":
-                        buf.dtmfData.LastTimeSend = int.Parse(xReader.GetAttribute(0));
-                        // Both DTMF timings share the cap 196. The group-call value is capped at
-                        // 15.
-                        if (buf.dtmfData.LastTimeSend > 196) buf.dtmfData.LastTimeSend = 196;
-                        buf.dtmfData.LastTimeStop = int.Parse(xReader.GetAttribute(1));
-                        if (buf.dtmfData.LastTimeStop > 196) buf.dtmfData.LastTimeStop = 196;
-                        buf.dtmfData.GroupCall = int.Parse(xReader.GetAttribute(2));
-                        if (buf.dtmfData.GroupCall > 15) buf.dtmfData.GroupCall = 15;
-                        break;
+                        case "区域9":
+                            buf.funCfgData.CB_FMRadioEnable = bool.Parse(xReader.GetAttribute(0));
+                            buf.funCfgData.CB_AlarmSound = bool.Parse(xReader.GetAttribute(1));
+                            buf.funCfgData.CbB_AlarmMode = int.Parse(xReader.GetAttribute(2));
+                            if (buf.funCfgData.CbB_AlarmMode > 2) buf.funCfgData.CbB_AlarmMode = 2;
+                            buf.funCfgData.CbB_SoundOfTxEnd = int.Parse(xReader.GetAttribute(3));
+                            if (buf.funCfgData.CbB_SoundOfTxEnd > 1) buf.funCfgData.CbB_SoundOfTxEnd = 1;
+                            buf.funCfgData.CbB_TxUnderTDRStart = int.Parse(xReader.GetAttribute(4));
+                            if (buf.funCfgData.CbB_TxUnderTDRStart > 2) buf.funCfgData.CbB_TxUnderTDRStart = 2;
+                            buf.funCfgData.CB_TDR = bool.Parse(xReader.GetAttribute(5));
+                            buf.funCfgData.CbB_PTTMode = int.Parse(xReader.GetAttribute(6));
+                            if (buf.funCfgData.CbB_PTTMode > 1) buf.funCfgData.CbB_PTTMode = 1;
+                            break;
+                        case "编码码组":
+                            // The fifteen code groups are copied as text in the order 1 to 9 and then
+                            // A to F, matching the write order in SaveDTMFData.
+                            buf.dtmfData.GroupOfDTMF_1 = xReader.GetAttribute(0);
+                            buf.dtmfData.GroupOfDTMF_2 = xReader.GetAttribute(1);
+                            buf.dtmfData.GroupOfDTMF_3 = xReader.GetAttribute(2);
+                            buf.dtmfData.GroupOfDTMF_4 = xReader.GetAttribute(3);
+                            buf.dtmfData.GroupOfDTMF_5 = xReader.GetAttribute(4);
+                            buf.dtmfData.GroupOfDTMF_6 = xReader.GetAttribute(5);
+                            buf.dtmfData.GroupOfDTMF_7 = xReader.GetAttribute(6);
+                            buf.dtmfData.GroupOfDTMF_8 = xReader.GetAttribute(7);
+                            buf.dtmfData.GroupOfDTMF_9 = xReader.GetAttribute(8);
+                            buf.dtmfData.GroupOfDTMF_A = xReader.GetAttribute(9);
+                            buf.dtmfData.GroupOfDTMF_B = xReader.GetAttribute(10);
+                            buf.dtmfData.GroupOfDTMF_C = xReader.GetAttribute(11);
+                            buf.dtmfData.GroupOfDTMF_D = xReader.GetAttribute(12);
+                            buf.dtmfData.GroupOfDTMF_E = xReader.GetAttribute(13);
+                            buf.dtmfData.GroupOfDTMF_F = xReader.GetAttribute(14);
+                            break;
+                        case "本机ID码":
+                            buf.dtmfData.TheIDOfLocalHost = xReader.GetAttribute(0);
+                            buf.dtmfData.SendOnPTTPressed = bool.Parse(xReader.GetAttribute(1));
+                            buf.dtmfData.SendOnPTTReleased = bool.Parse(xReader.GetAttribute(2));
+                            break;
+                        case "其他":
+                            buf.dtmfData.LastTimeSend = int.Parse(xReader.GetAttribute(0));
+                            // Both DTMF timings share the cap 196. The group-call value is capped at
+                            // 15.
+                            if (buf.dtmfData.LastTimeSend > 196) buf.dtmfData.LastTimeSend = 196;
+                            buf.dtmfData.LastTimeStop = int.Parse(xReader.GetAttribute(1));
+                            if (buf.dtmfData.LastTimeStop > 196) buf.dtmfData.LastTimeStop = 196;
+                            buf.dtmfData.GroupCall = int.Parse(xReader.GetAttribute(2));
+                            if (buf.dtmfData.GroupCall > 15) buf.dtmfData.GroupCall = 15;
+                            break;
+                    }
                 }
             }
-            // The reader holds the file open until this point. An exception thrown earlier skips
-            // this Close, and the file stays open.
-            xReader.Close();
+            finally
+            {
+                // The reader holds the file open until here. Closing it in finally releases the file
+                // even when a value fails to parse.
+                xReader.Close();
+            }
         }
     }
 }

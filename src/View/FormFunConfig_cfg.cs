@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace SQ5R.View
@@ -47,24 +48,12 @@ namespace SQ5R.View
             {
                 string str = tB_A_CurFreq.Text;
                 bool state = false;
-                int valve;
-                // Only the digits before the point are parsed, so the range check sees whole
-                // megahertz: "173.5" is compared as 173 and passes, and "519.9" is compared as
-                // 519.
-                int indexOfpoint = str.IndexOf('.');
-                if (indexOfpoint != -1)
-                {
-                    string strAfterpoint = str.Remove(indexOfpoint, str.Length - indexOfpoint);
-                    valve = int.Parse(strAfterpoint);
-                }
-                else
-                {
-                    valve = int.Parse(str);
-                }
+                double valve;
+                // The whole text is parsed, fraction included, so "173.999" is above 173.9975.
+                // Text that is no number, such as ".145.5", leaves valve at 0, out of range.
+                double.TryParse(str, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out valve);
                 if (cbB_A_Band.SelectedIndex == 1)
                 {
-                    // Since valve is an int, the fractional upper bound admits every whole value
-                    // up to 519.
                     if (valve < 400 || valve > 519.9975)
                     {
                         if (language == "中文")
@@ -177,17 +166,8 @@ namespace SQ5R.View
             {
                 string str = tB_B_CurFreq.Text;
                 bool state = false;
-                int valve;
-                int indexOfpoint = str.IndexOf('.');
-                if (indexOfpoint != -1)
-                {
-                    string strAfterpoint = str.Remove(indexOfpoint, str.Length - indexOfpoint);
-                    valve = int.Parse(strAfterpoint);
-                }
-                else
-                {
-                    valve = int.Parse(str);
-                }
+                double valve;
+                double.TryParse(str, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out valve);
                 // Index 1 is the UHF band (400–519); any other index is checked against VHF
                 // 136–173.
                 if (cbB_B_Band.SelectedIndex == 1)

@@ -38,6 +38,33 @@ namespace SQ5R.Tests
         }
 
         [Fact]
+        public void LeaveTurnsTextThatIsNoNumberIntoTheBandEdgeWithAMessage()
+        {
+            using (FormFunConfig form = new FormFunConfig(new ClassTheRadioData()))
+            using (Timer closer = new Timer { Interval = 100 })
+            {
+                // The out-of-range message is modal; the timer ticks inside its loop and closes it.
+                int closed = 0;
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open != form)
+                        {
+                            open.Close();
+                            closed++;
+                            return;
+                        }
+                    }
+                };
+                closer.Start();
+                Assert.Equal("136.00000", Leave(form, "tB_A_CurFreq", ".145.5"));
+                Assert.Equal("400.00000", Leave(form, "tB_B_CurFreq", ".435.5"));
+                Assert.Equal(2, closed);
+            }
+        }
+
+        [Fact]
         public void EmptiedBoxFallsBackToTheLowEdgeOfTheHeldBand()
         {
             ClassTheRadioData image = new ClassTheRadioData();
