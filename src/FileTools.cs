@@ -12,14 +12,14 @@ namespace SQ5R
         /// fixed order: channels, function settings, then DTMF data. Read locates values by
         /// attribute position, so the attribute order written here is the file format.
         /// </summary>
-        public void Save(Stream path, ClassTheRadioData buf)
+        public void Save(Stream stream, ClassTheRadioData buf)
         {
             XmlWriterSettings xSet = new XmlWriterSettings();
             xSet.Indent = true;
             xSet.NewLineOnAttributes = true;
             // XmlWriterSettings.CloseOutput defaults to false, so Close flushes the writer but
             // leaves the stream open. The caller owns the stream and must dispose it.
-            XmlWriter xWri = XmlWriter.Create(path, xSet);
+            XmlWriter xWri = XmlWriter.Create(stream, xSet);
             xWri.WriteStartDocument();
             xWri.WriteStartElement("BRISAVO_5R");
             SaveChannel(xWri, buf.ChannelData);
