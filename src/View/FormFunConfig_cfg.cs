@@ -46,15 +46,14 @@ namespace SQ5R.View
         {
             if (tB_A_CurFreq.Text != "")
             {
-                string str = tB_A_CurFreq.Text;
                 bool state = false;
-                double valve;
+                double value;
                 // The whole text is parsed, fraction included, so "173.999" is above 173.9975.
-                // Text that is no number, such as ".145.5", leaves valve at 0, out of range.
-                double.TryParse(str, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out valve);
+                // Text that is no number, such as ".145.5", leaves value at 0, out of range.
+                double.TryParse(tB_A_CurFreq.Text, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out value);
                 if (cbB_A_Band.SelectedIndex == 1)
                 {
-                    if (valve < 400 || valve > 519.9975)
+                    if (value < 400 || value > 519.9975)
                     {
                         if (language == "中文")
                         {
@@ -73,7 +72,7 @@ namespace SQ5R.View
                 }
                 else
                 {
-                    if (valve < 136 || valve > 173.9975)
+                    if (value < 136 || value > 173.9975)
                     {
                         if (language == "中文")
                         {
@@ -164,15 +163,14 @@ namespace SQ5R.View
         {
             if (tB_B_CurFreq.Text != "")
             {
-                string str = tB_B_CurFreq.Text;
                 bool state = false;
-                double valve;
-                double.TryParse(str, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out valve);
+                double value;
+                double.TryParse(tB_B_CurFreq.Text, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out value);
                 // Index 1 is the UHF band (400–519); any other index is checked against VHF
                 // 136–173.
                 if (cbB_B_Band.SelectedIndex == 1)
                 {
-                    if (valve < 400 || valve > 519.9975)
+                    if (value < 400 || value > 519.9975)
                     {
                         if (language == "中文")
                         {
@@ -193,7 +191,7 @@ namespace SQ5R.View
                 }
                 else
                 {
-                    if (valve < 136 || valve > 173.9975)
+                    if (value < 136 || value > 173.9975)
                     {
                         if (language == "中文")
                         {
